@@ -27,11 +27,6 @@ public class DeplacementUv : MonoBehaviour
 								if (X) {
 												GetComponent<Renderer>().material.mainTextureOffset += new Vector2(speedUv.x, 0) * Time.deltaTime;
 								}
-								// With X and Y both set, this runs on top of the two blocks above,
-								// so each axis gets two additions per frame.
-								if (X && Y) {
-												GetComponent<Renderer>().material.mainTextureOffset += new Vector2(speedUv.x, speedUv.y) * Time.deltaTime;
-								}
 
 								if (useNorm) {
 												// speedNM builds up on both axes every frame even

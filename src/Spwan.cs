@@ -29,11 +29,7 @@ public class Spwan : MonoBehaviour
 				
 								if (tps >= delai) {
 												tps = 0;
-												Instantiate (pabo, new Vector3 (UnityEngine.Random.Range (-2.5f, 2.5f), 8, -0.3f), Quaternion.identity);
-
-												// This sets vitesse on pabo, not on the object
-												// Instantiate returned.
-												pabo.GetComponent<deplacementpabo> ().vitesse = vtspabo;
+												Instantiate (pabo, new Vector3 (UnityEngine.Random.Range (-2.5f, 2.5f), 8, -0.3f), Quaternion.identity).GetComponent<deplacementpabo> ().vitesse = vtspabo;
 
 								} 
 								if (temps >= maxvtspabo) {
