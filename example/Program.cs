@@ -49,7 +49,7 @@ public static class Program
 		Application.levels = new Action[] { Menu, Game };
 		Application.LoadLevel (0);
 		for (string line = "0"; line != null; line = Console.ReadLine ()) {
-			string[] w = (line + " 0 0").Split (' ', StringSplitOptions.RemoveEmptyEntries);
+			string[] w = (line + " 0 0 0").Split (' ', StringSplitOptions.RemoveEmptyEntries);
 			if (!float.TryParse (w[0], out float seconds))
 				GameObject.scene.Where (o => o.activeSelf).ToList ().ForEach (o => o.SendMessage (w[0]));
 			Input.axes["Horizontal"] = float.Parse (w[1]);
