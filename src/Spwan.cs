@@ -24,8 +24,8 @@ public class Spwan : MonoBehaviour
 				// Update is called once per frame
 				public virtual void Update()
 				{
-								tps += 1 * Time.deltaTime;
-								temps += 1 * Time.deltaTime;
+								tps += Time.deltaTime;
+								temps += Time.deltaTime;
 				
 								if (tps >= delai) {
 												tps = 0;

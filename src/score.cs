@@ -40,7 +40,7 @@ public class score : MonoBehaviour
 								PlayerPrefs.Save ();
 				}
 
-				c += 1 * Time.deltaTime;
+				c += Time.deltaTime;
 				// Drops the fractional part: c = 7.8 gives 7.
 				compteur = (int)(c - c % 1);
 
