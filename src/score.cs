@@ -31,8 +31,8 @@ public class score : MonoBehaviour
 								Debug.Log ("has higscore ");
 								highscore = PlayerPrefs.GetInt ("score ");
 				}
-				txtscrore.text = "score : " + string.Empty + compteur;
-				txthscore.text = "highscore : " + string.Empty + highscore;
+				txtscrore.text = "score : " + compteur;
+				txthscore.text = "highscore : " + highscore;
 
 				// Saves every frame the run ties or beats the stored best.
 				if (c >= highscore) {
